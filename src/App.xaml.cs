@@ -6,25 +6,6 @@ using SRF.View;
 
 namespace SRF
 {
-    #region ServerErrorEventArgs
-    public class ServerErrorEventArgs : EventArgs
-    {
-        public ServerErrorEventArgs() { }
-
-        public ServerErrorEventArgs(Exception e)
-        {
-            this.Exception = e;
-        }
-
-        public Exception Exception
-        {
-            get;
-            set;
-        }
-    }
-    #endregion
-
-
     /// <summary>
     /// Interaction logic for App.xaml
     /// </summary>
