@@ -87,19 +87,18 @@ namespace SRF
         {
             Run(Resource.BeginSending, () =>
             {
-                if (String.IsNullOrEmpty(path) || !(File.Exists(path) || Directory.Exists(path)))
-                    throw new TransferException(Resource.ERROR01);
-                var full = Path.GetFullPath(path).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
-                var parent = Path.GetDirectoryName(full);
                 var items = new List<FileSystemInfo>();
-                if (File.Exists(full))
-                    items.Add(new FileInfo(full));
-                else
+                if (File.Exists(path))
+                    items.Add(new FileInfo(path));
+                else if (Directory.Exists(path))
                 {
-                    var folder = new DirectoryInfo(full);
+                    var folder = new DirectoryInfo(path);
                     items.Add(folder);
                     items.AddRange(Try(() => folder.GetFileSystemInfos("*", SearchOption.AllDirectories), Resource.ERROR02));
                 }
+                else
+                    throw new TransferException(Resource.ERROR01);
+                var parent = Path.GetDirectoryName(items[0].FullName.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar));
                 var files = items.OfType<FileInfo>().ToList();
                 ItemsCount = items.Count;
                 TotalSize = files.Sum(f => f.Length);
