@@ -14,9 +14,9 @@ namespace SRF
         protected override void OnStartup(StartupEventArgs e)
         {
             //Creazione e inizializzazione del ViewModel
-            var mctx = new Server();
+            var server = new Server();
             var window = new MainView();
-            var viewModel = new MainViewModel(mctx, window);
+            var viewModel = new MainViewModel(server, window);
             
             // Closing goes through the view model, so the exit confirmation can set Cancel and
             // keep the window open.
