@@ -1,4 +1,3 @@
-using System;
 using System.Windows;
 using System.ComponentModel;
 using SRF.ViewModel;
